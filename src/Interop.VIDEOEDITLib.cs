@@ -433,4 +433,54 @@ namespace VIDEOEDITLib
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         void AboutBox();
     }
+    
+    /// <summary>
+    /// Coclass interface: the type a program names. It has the Guid of _DVideoEdit and no members
+    /// of its own, and CoClass makes <c>new VideoEdit()</c> create a VideoEditClass.
+    /// </summary>
+    [Guid("68F9B425-6EA2-4365-A956-83B5A396EBBF")]
+    [CoClass(typeof(VideoEditClass))]
+    [ComImport()]
+    public interface VideoEdit : _DVideoEdit, _DVideoEditEvents_Event
+    {
+    }
+    
+    /// <summary>
+    /// The control's event dispinterface, named by ComSourceInterfaces on VideoEditClass. No event
+    /// is declared for the control, so it has no members.
+    /// </summary>
+    [Guid("9922F29C-E17E-4EA8-A913-5B6448E26723")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable)]
+    [ComImport()]
+    public interface _DVideoEditEvents
+    {
+    }
+    
+    /// <summary>
+    /// Managed event interface built from _DVideoEditEvents; empty like the dispinterface it
+    /// stands for.
+    /// </summary>
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ComVisible(false)]
+    public interface _DVideoEditEvents_Event
+    {
+    }
+    
+    /// <summary>
+    /// Font weight taken by SubTitleSetFont; the values are Windows' font weights.
+    /// </summary>
+    public enum MYFONTWEIGHT
+    {
+        FW_DONTCARE = 0,
+        FW_THIN = 100,
+        FW_EXTRALIGHT = 200,
+        FW_LIGHT = 300,
+        FW_NORMAL = 400,
+        FW_MEDIUM = 500,
+        FW_SEMIBOLD = 600,
+        FW_BOLD = 700,
+        FW_EXTRABOLD = 800,
+        FW_HEAVY = 900,
+    }
 }
