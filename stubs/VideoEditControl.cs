@@ -180,9 +180,9 @@ namespace VIDEOEDITLib
         static double Length(List<Clip> track) =>
             track.Sum(clip => clip.Stop - clip.Start) - track.Skip(1).Sum(clip => clip.Transition);
 
-        static bool Append(Dictionary<int, List<Clip>> tracks, int index, bool first, string file, double start, double stop, double transition)
+        static bool Append(Dictionary<int, List<Clip>> tracks, int index, bool first, string file, double start, double stop, double transition, bool color = false)
         {
-            if (file != null && !File.Exists(file) || stop <= start)
+            if (!color && !File.Exists(file) || stop <= start)
                 return false;
             if (first)
                 tracks[index] = new List<Clip>();
@@ -193,11 +193,11 @@ namespace VIDEOEDITLib
         }
 
         /// <summary>The main track (0) needs no first call.</summary>
-        static bool AddToMain(Dictionary<int, List<Clip>> tracks, string file, double start, double stop, double transition)
+        static bool AddToMain(Dictionary<int, List<Clip>> tracks, string file, double start, double stop, double transition, bool color = false)
         {
             if (!tracks.ContainsKey(0))
                 tracks[0] = new List<Clip>();
-            return Append(tracks, 0, false, file, start, stop, transition);
+            return Append(tracks, 0, false, file, start, stop, transition, color);
         }
 
         public bool AddVideo(string strFile, double iVideoStart, double iVideoStop, short iStretchMode) =>
@@ -214,7 +214,7 @@ namespace VIDEOEDITLib
 
         /// <summary>A colour clip has no file.</summary>
         public bool AddColorSource(uint clrColor, double iStart, double iStop) =>
-            AddToMain(videoTracks, null, iStart, iStop, 0);
+            AddToMain(videoTracks, null, iStart, iStop, 0, color: true);
 
         public bool MultiTrackAddFirstVideo(short iTrackIndex, string strFile, double iVideoStart, double iVideoStop, short iStretchMode, short iAlphaValue) =>
             Append(videoTracks, iTrackIndex, true, strFile, iVideoStart, iVideoStop, 0);
