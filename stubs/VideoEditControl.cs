@@ -228,8 +228,9 @@ namespace VIDEOEDITLib
         public bool MultiTrackAddNextAudio(short iAudioTrack, string strFile, double iAudioStart, double iAudioStop) =>
             Append(audioTracks, iAudioTrack, false, strFile, iAudioStart, iAudioStop, 0);
 
-        public double GetTotalDuration() =>
-            videoTracks.Values.Concat(audioTracks.Values).Select(Length).DefaultIfEmpty(0).Max();
+        IEnumerable<List<Clip>> Tracks => videoTracks.Values.Concat(audioTracks.Values);
+
+        public double GetTotalDuration() => Tracks.Select(Length).DefaultIfEmpty(0).Max();
 
         // Effects
 
@@ -523,7 +524,7 @@ namespace VIDEOEDITLib
 
         /// <summary>One source filter a distinct file on the timeline.</summary>
         List<string> GraphFilters() =>
-            videoTracks.Values.Concat(audioTracks.Values).SelectMany(track => track).Where(clip => clip.File != null)
+            Tracks.SelectMany(track => track).Where(clip => clip.File != null)
                 .Select(clip => Path.GetFullPath(clip.File)).Distinct().Select(Path.GetFileName).ToList();
 
         public short GetCurGraphFiltersCount() => (short)GraphFilters().Count;
