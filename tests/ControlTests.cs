@@ -5,9 +5,9 @@ using VIDEOEDITLib;
 using Xunit;
 
 /// <summary>
-/// The jobs, each called through VideoEditClass and Mono's COM marshalling into the stand-in
-/// control. Creation through COM is refused for want of a licence, so each test begins behind that
-/// check and wraps the stand-in itself.
+/// The control's calls, grouped by what they do, each called through VideoEditClass and Mono's
+/// COM marshalling into the stand-in control. Creation through COM is refused for want of a
+/// licence, so each test begins behind that check and wraps the stand-in itself.
 /// </summary>
 public class ControlTests : IDisposable
 {
